@@ -1,0 +1,14 @@
+using System;
+
+namespace OBDALIA.CCGEngine.Models
+{
+    [Serializable]
+    public abstract class Card<TCardSet> : DataModel
+    {
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string Media { get; set; } 
+        
+        public TCardSet Set { get; set; }
+    }
+}
