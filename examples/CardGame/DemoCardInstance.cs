@@ -1,0 +1,8 @@
+using OBDALIA.CCGEngine.Models;
+
+namespace CardGame
+{
+    public class DemoCardInstance : CardInstance<DemoCard, DemoSet>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using OBDALIA.CCGEngine.Runtime;
+
+namespace CardGame
+{
+    public class DemoGameState : GameState<DemoRuntimePlayer, DemoPlayer>
+    {
+    }
+}

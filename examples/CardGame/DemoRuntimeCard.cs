@@ -1,0 +1,8 @@
+using OBDALIA.CCGEngine.Runtime;
+
+namespace CardGame
+{
+    public class DemoRuntimeCard : RCardInstance<DemoCardInstance, DemoCard, DemoSet, DemoRuntimePlayer, DemoPlayer>
+    {
+    }
+}

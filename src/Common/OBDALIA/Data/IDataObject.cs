@@ -1,0 +1,9 @@
+namespace OBDALIA.Data
+{
+    /// <summary>
+    /// Marks an object as stored game data.
+    /// </summary>
+    public interface IDataObject
+    {
+    }
+}
