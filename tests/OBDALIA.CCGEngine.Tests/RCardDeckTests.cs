@@ -37,6 +37,12 @@ namespace OBDALIA.CCGEngine.Tests
             Assert.NotEqual(Table.Ids(first.Items), Table.Ids(other.Items));
             Assert.NotEqual(Table.Ids(Table.Deck(player, cards).Items), Table.Ids(first.Items));
             Assert.Equal(cards.Select(x => "i-" + x), Table.Ids(first.Items).OrderBy(x => x));
+            Assert.Contains(Enumerable.Range(0, 10), salt =>
+            {
+                var deck = Table.Deck(player, cards);
+                deck.Shuffle(state, salt.ToString());
+                return Table.Ids(deck.Items).Where((id, i) => id == "i-" + cards[i]).Any();
+            });
         }
 
         [Fact]

@@ -59,7 +59,7 @@ namespace OBDALIA.CCGEngine.Runtime
 
             for (var i = 0; i < cards.Count - 1; i++)
             {
-                var newIndex = rnd.Next(i + 1, cards.Count);
+                var newIndex = rnd.Next(i, cards.Count);
                 var buffer = cards[newIndex];
                 cards[newIndex] = cards[i];
                 cards[i] = buffer;
