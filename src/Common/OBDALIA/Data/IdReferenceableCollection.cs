@@ -26,12 +26,7 @@ namespace OBDALIA.CCGEngine.Models
 
         public T GetById(string id)
         {
-            var item = Items == null ? null : this.Items.FirstOrDefault(x =>
-            {
-                var match = x.Id == id;
-                return match;
-            });
-            return item;
+            return Items == null ? null : this.Items.FirstOrDefault(x => x.Id == id);
         }
     }
 }
