@@ -54,15 +54,15 @@ namespace OBDALIA.CCGEngine.Runtime
             var subscribers = _subscribers.Where(x => x is T).ToList();
             subscribers = _sortMethod(typeof(T), subscribers);
 
-            var e = typeof(T);
+            var gameEventType = typeof(T);
 
-            var method_name = e.Name.Substring(1);
+            var method_name = gameEventType.Name.Substring(1);
 
-            var methodInfo = e.GetMethod(method_name);
+            var methodInfo = gameEventType.GetMethod(method_name);
 
             if (methodInfo == null)
             {
-                throw new MethodAccessException("Method " + method_name + " not found for interface " + e.Name);
+                throw new MethodAccessException("Method " + method_name + " not found for interface " + gameEventType.Name);
             }
 
             var parameters =
